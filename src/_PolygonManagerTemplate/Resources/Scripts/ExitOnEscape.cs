@@ -1,0 +1,26 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class ExitOnEscape : MonoBehaviour
+{
+	
+	public virtual void Start()
+	{
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
+	}
+
+	public virtual void Update()
+	{
+		bool blnTrue = true;
+		
+		if (Input.GetKeyDown(KeyCode.Escape) == blnTrue)
+        {
+			appnextAndroid.showPopupInActivity("YOUR_APPNEXT_PLACEMENT_ID");
+            Application.Quit();
+        }
+	}
+	
+	public virtual void  Main () {
+	}
+}
