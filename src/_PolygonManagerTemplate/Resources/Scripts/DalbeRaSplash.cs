@@ -41,8 +41,6 @@ public class DalbeRaSplash : MonoBehaviour
 	}
 
 	public virtual void OnGUI () {
-		bool blnTrue = true;
-		
 		if (fltTimerForSplash <= intShowSplashForSeconds)
 		{
 			
@@ -56,7 +54,7 @@ public class DalbeRaSplash : MonoBehaviour
 		int intTileSizeForBTLogo;
 		intTileSizeForBTLogo = Screen.height / 6;
 		
-		if(blnBTLogoHasWhiteBackground == blnTrue)
+		if(blnBTLogoHasWhiteBackground)
 		{
 			GUI.DrawTexture( new Rect( 0, 0, intTileSizeForBTLogo, intTileSizeForBTLogo ), texBTLogoColorTile1 );
 			GUI.DrawTexture( new Rect(intTileSizeForBTLogo, 0, (Screen.width-intTileSizeForBTLogo*2), intTileSizeForBTLogo ), texBTLogoColorTile2 );

@@ -12,9 +12,7 @@ public class ExitOnEscape : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool blnTrue = true;
-		
-		if (Input.GetKeyDown(KeyCode.Escape) == blnTrue)
+		if (Input.GetKeyDown(KeyCode.Escape))
         {
 			appnextAndroid.showPopupInActivity("YOUR_APPNEXT_PLACEMENT_ID");
             Application.Quit();
