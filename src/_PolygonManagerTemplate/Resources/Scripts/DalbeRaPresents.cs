@@ -37,7 +37,7 @@ public class DalbeRaPresents : MonoBehaviour
 
 	public virtual void Update()
 	{
-		fltTimerForSplash += 1 * Time.deltaTime;
+		fltTimerForSplash += Time.deltaTime;
 	}
 
 	public virtual void OnGUI () {
