@@ -41,11 +41,7 @@ public class DalbeRaPresents : MonoBehaviour
 	}
 
 	public virtual void OnGUI () {
-		if (fltTimerForSplash <= intShowSplashForSeconds)
-		{
-			
-		}
-		else
+		if (fltTimerForSplash > intShowSplashForSeconds)
 		{
 			fltTimerForSplash = 0;
 			Application.LoadLevel(intNextLevelID);
